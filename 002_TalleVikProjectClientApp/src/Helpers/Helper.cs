@@ -1,0 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using FirstFloor.ModernUI.Windows.Controls;
+using TalleVik.Project.ClientApp.Content;
+using TalleVik.Project.ClientApp.TalleVikWcfService;
+using TalleVik.Project.CommonTypes;
+using TalleVik.Project.CommonTypes.Announcement;
+using TalleVik.Project.CommonTypes.CRUD;
+using TalleVik.Project.CommonTypes.FundLog;
+using TalleVik.Project.CommonTypes.User;
+using TalleVik.Project.CommonTypes.Watchman;
+using TalleVik.Project.Utils;
+using log4net;
+using Environment = System.Environment;
+
+namespace TalleVik.Project.ClientApp.Helpers
+{
+    public static class Helper
+    {
+        public static readonly string USD = "USD";
+        public static readonly string Sales = "Sales";
+        public static readonly string Retention = "Retention";
+        public static readonly string[] RetentionArray = new string[2] {"FundIn", "FundOut"};
+        public static readonly string[] SalesArray = new string[1] {"CustomerEntry"};
+        public static readonly string GoalBarFormat = "% {0}  {1} / {2}";
+        public static readonly string ExceptionMessage = "Geçici süre işleminizi gerçekleştiremiyoruz, lütfen daha sonra tekrar deneyiniz.";
+
+        public enum Roles
+        {
+            Sales = 1,
+            Retention = 2,
+            Admin = 3
+        }
+
+        public static User _user = null;
+        public static ILog logger = LogManager.GetLogger(typeof(Helper));
+        private static ServiceClient client = new ServiceClient();
+
+        public static string DomainName()
+        {
+            return Environment.UserDomainName + "_" + Environment.UserName;
+        }
+
+        public static void InitializeCurrentUser()
+        {
+            UserResponseMessage response = client.GetCurrentUser(DomainName());
+            if (!response.HasError)
+            {
+                if (response.Response != null && response.Response.User != null && response.Response.User.Count > 0)
+                {
+                    _user = response.Response.User[0];
+                }
+            }
+            else
+            {
+                throw new Exception(response.ErrorMessage);
+            }
+        }
+
+        public static User CurrentUser
+        {
+            get
+            {
+                return _user;
+            }
+        }
+
+        public static List<Customer> GetCustomers()
+        {
+            try
+            {
+                var result = client.GetCustomers(Convert.ToInt32(CurrentUser.UserID)).ToList();
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                return null;
+            }
+        }
+
+        public static Goal GetAgentGoal()
+        {
+            Goal agentGoal = null;
+            try
+            {
+                var client = new ServiceClient();
+                agentGoal = client.GetAgentGoal(Convert.ToInt32(CurrentUser.UserID));
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+            }
+            return agentGoal;
+        }
+
+        public static GoalProgress GetGoalProgress()
+        {
+            GoalProgress goalProgress;
+
+            var serviceClient = new ServiceClient();
+            goalProgress = serviceClient.GetGoalProgress(Convert.ToInt32(CurrentUser.UserID));
+
+            return goalProgress;
+        }
+
+        public static AnnouncementResponseMessage GetActiveAnnouncementsAsAdmin(int adminID)
+        {
+            var serviceClient = new ServiceClient();
+            AnnouncementResponseMessage response = serviceClient.GetActiveAnnouncementsAsAdmin(adminID);
+
+            return response;
+        }
+
+        public static AnnouncementResponseMessage GetActiveAnnouncementsAsUser(int roleType)
+        {
+            AnnouncementResponseMessage responseMessage = new AnnouncementResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                responseMessage = serviceClient.GetActiveAnnouncementsAsUser(roleType);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex,typeof(Helper));
+                responseMessage.HasError = true;
+                responseMessage.ErrorMessage = ExceptionMessage;
+            }
+            return responseMessage;
+        }
+
+        public static CrudResponseMessage InsertNewAnnouncement(string announcementTitle,string announcement, int roleType)
+        {
+            CrudResponseMessage response = new CrudResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                string name = CurrentUser.UserID + "_" + CurrentUser.Name + "_" + CurrentUser.Surname;
+                string time = DateTime.Now.ToShortDateString();
+                int roleTypeID =  Convert.ToInt32(CurrentUser.UserID);
+                response = serviceClient.InsertAnnouncement(roleTypeID,
+                    name, announcementTitle,announcement, time, roleType);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex,typeof(Helper));
+                response.HasError = true;
+                response.ErrorMessage = ExceptionMessage;
+            }
+            return response;
+        }
+
+        public static CrudResponseMessage ResetGoals()
+        {
+            CrudResponseMessage response = new CrudResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.ResetGoals();
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+                response.ErrorMessage = ExceptionMessage;
+            }
+            return response;
+        }
+
+
+        public static CrudResponseMessage DeleteAnnouncement(int id)
+        {
+            CrudResponseMessage response = new CrudResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.DeleteAnnouncement(id);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+                response.ErrorMessage = ExceptionMessage;
+            }
+            return response;
+        }
+
+        public static WatchmanResponseMessage GetWatchmenList(string date)
+        {
+            WatchmanResponseMessage response = new WatchmanResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.GetWatchmenList(date);
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+                response.ErrorMessage = ExceptionMessage;
+            }
+            return response;
+        }
+
+        public static CrudResponseMessage UpdateWatchmenTable(List<Watchman> listWatchman)
+        {
+            CrudResponseMessage response = new CrudResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.UpdateWatchmenTable(listWatchman.ToArray());
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+            }
+            return response;
+        }
+
+        public static void ShowMessage(string message)
+        {
+            var modern = new ModernDialog { Content = message };
+            modern.ShowDialog();
+        }
+
+        public static FundLogResponseMessage GetMinusFunds(string userID, string fundDate)
+        {
+            FundLogResponseMessage response = new FundLogResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.GetMinusFundLogs(userID, fundDate);
+
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+            }
+            return response;
+        }
+
+        public static FundLogResponseMessage GetPlusFunds(string userID, string fundDate)
+        {
+            FundLogResponseMessage response = new FundLogResponseMessage();
+            try
+            {
+                var serviceClient = new ServiceClient();
+                response = serviceClient.GetPlusFundLogs(userID, fundDate);
+
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.HandleException(ex, typeof(Helper));
+                response.HasError = true;
+            }
+            return response;
+        }
+
+        public static FundLogResponseMessage GetAllFunds(string userID, string fundDate)
+        {
+            var client = new ServiceClient();
+            return client.GetAllFundLogs(userID, fundDate);
+        }
+
+        public static CrudResponseMessage AddNewFundLog(string userID, string fundAmount, int isFundOut, string fundDate, string fundTime)
+        {
+            var client = new ServiceClient();
+            var response = client.InsertFundLog(userID, fundAmount, isFundOut, fundDate, fundTime);
+            return response;
+        }
+
+        public static CrudResponseMessage SaveUserPhoto(string fileName,byte[] stream)
+        {
+            var client = new ServiceClient();
+            return client.SaveUsersPhoto(fileName, stream);
+        }
+    }
+}

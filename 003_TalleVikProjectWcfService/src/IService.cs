@@ -3,6 +3,12 @@ using System.Collections.Generic;
 using System.ServiceModel;
 
 using TalleVik.Project.CommonTypes;
+using CRUD = TalleVik.Project.CommonTypes.CRUD;
+using Fund = TalleVik.Project.CommonTypes.Fund;
+using User = TalleVik.Project.CommonTypes.User;
+using Announcement = TalleVik.Project.CommonTypes.Announcement;
+using Watchman = TalleVik.Project.CommonTypes.Watchman;
+using FundLog = TalleVik.Project.CommonTypes.FundLog;
 
 namespace TalleVik.Project.WcfService
 {

@@ -1,0 +1,27 @@
+using System.Runtime.Serialization;
+
+namespace TalleVik.Project.CommonTypes
+{
+    [DataContract]
+    public class Goal
+    {
+        [DataMember]
+        public int FundGoal { get; set; }
+
+        [DataMember]
+        public int AccountGoal { get; set; }
+
+        [DataMember]
+        public string FundType { get; set; }
+    }
+
+    [DataContract]
+    public class GoalProgress
+    {
+        [DataMember]
+        public int TotalFundAmount { get; set; }
+
+        [DataMember]
+        public int AccountCount { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for System.Data.OleDb.OleDbConnection with Access's provider (Microsoft.ACE.OLEDB), which exists on
+// Windows alone. It opens the file named by the connection string's Data Source as an SQLite database through
+// Mono's Mono.Data.Sqlite; |DataDirectory| and backslashes are read as Access's provider reads them.
+using System.Data.Common;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public class OleDbConnection : IDisposable
+    {
+        internal SqliteConnection Inner { get; }
+
+        public OleDbConnection(string connectionString)
+        {
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            var dataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
+            var dataSource = ((string)builder["Data Source"])
+                .Replace("|DataDirectory|", dataDirectory.TrimEnd('\\', '/') + "\\")
+                .Replace('\\', Path.DirectorySeparatorChar);
+            Inner = new SqliteConnection("Data Source=" + dataSource + ";FailIfMissing=True");
+        }
+
+        public void Open()
+        {
+            Inner.Open();
+        }
+
+        public void Dispose()
+        {
+            Inner.Dispose();
+        }
+    }
+}

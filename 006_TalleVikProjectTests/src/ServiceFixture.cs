@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.ServiceModel;
+using Mono.Data.Sqlite;
+using TalleVik.Project.WcfService;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TalleVik.Project.Tests
+{
+    /// <summary>
+    /// Opens the real Service with the endpoint of App.config, as the console host does.
+    /// </summary>
+    public class ServiceFixture : IDisposable
+    {
+        public ServiceFixture()
+        {
+            Open();
+        }
+
+        public ServiceHost Host { get; private set; }
+
+        public void Open()
+        {
+            Host = new ServiceHost(typeof(Service));
+            Host.Open();
+        }
+
+        public void Dispose()
+        {
+            Host.Close();
+        }
+
+        /// <summary>
+        /// Replaces the database that dbConnectionString names with an empty one made from the shipped schema.
+        /// </summary>
+        public static void CreateFreshDatabase()
+        {
+            var dataDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            var path = Path.Combine(dataDirectory, "TalleVik.accdb");
+            File.Delete(path);
+            using (var connection = new SqliteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                using (var command = new SqliteCommand(File.ReadAllText(Path.Combine(dataDirectory, "schema.sql")), connection))
+                {
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Mono resolves a client endpoint's contract name by scanning the types of the loaded assemblies for a service
+    /// contract of that configuration name, and the WPF client's types cannot load where WPF is missing. This
+    /// contract carries the proxy's configuration name so that the scan ends in this assembly; Mono only checks that
+    /// one exists, and the proxy keeps its own contract.
+    /// </summary>
+    [ServiceContract(ConfigurationName = "TalleVikWcfService.IService")]
+    public interface IClientContractName
+    {
+    }
+
+    [CollectionDefinition("Service")]
+    public class ServiceCollection : ICollectionFixture<ServiceFixture>
+    {
+    }
+}

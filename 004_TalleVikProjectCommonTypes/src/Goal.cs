@@ -14,14 +14,4 @@ namespace TalleVik.Project.CommonTypes
         [DataMember]
         public string FundType { get; set; }
     }
-
-    [DataContract]
-    public class GoalProgress
-    {
-        [DataMember]
-        public int TotalFundAmount { get; set; }
-
-        [DataMember]
-        public int AccountCount { get; set; }
-    }
 }

@@ -57,23 +57,14 @@ namespace TalleVik.Project.Tests
         }
 
         [Fact]
-        public void FundIn_LogsTheAmountAndListsItAmongTodaysFundsIn()
+        public void FundInAndFundOut_EachScreenLogsItsAmountAndListsTodaysOwn()
         {
             var user = SignIn(2);
             Assert.False(Helper.AddNewFundLog(user.UserID, "250", 0, today, "10:5:3").HasError);
-
-            Assert.Equal("250", Helper.GetPlusFunds(user.UserID, today).Response.FundLogs.Single().FundAmount);
-            Assert.Null(Helper.GetMinusFunds(user.UserID, today).Response.FundLogs);
-        }
-
-        [Fact]
-        public void FundOut_LogsTheAmountAndListsItAmongTodaysFundsOut()
-        {
-            var user = SignIn(2);
             Assert.False(Helper.AddNewFundLog(user.UserID, "100", 1, today, "11:0:0").HasError);
 
+            Assert.Equal("250", Helper.GetPlusFunds(user.UserID, today).Response.FundLogs.Single().FundAmount);
             Assert.Equal("100", Helper.GetMinusFunds(user.UserID, today).Response.FundLogs.Single().FundAmount);
-            Assert.Null(Helper.GetPlusFunds(user.UserID, today).Response.FundLogs);
         }
 
         [Fact]

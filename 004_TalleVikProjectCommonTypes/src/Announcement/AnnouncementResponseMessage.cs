@@ -4,14 +4,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.Announcement
 {
     [DataContract]
-    public class AnnouncementResponseMessage
+    public class AnnouncementResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public AnnouncementResponse Response { get; set; }
     }

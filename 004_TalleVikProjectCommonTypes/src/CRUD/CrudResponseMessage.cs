@@ -3,14 +3,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.CRUD
 {
     [DataContract]
-    public class CrudResponseMessage
+    public class CrudResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public CrudResponse Response { get; set; }
     }

@@ -4,14 +4,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.Fund
 {
     [DataContract]
-    public class FundResponseMessage
+    public class FundResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public FundResponse Response { get; set; }
     }

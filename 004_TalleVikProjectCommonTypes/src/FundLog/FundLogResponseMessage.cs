@@ -4,14 +4,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.FundLog
 {
     [DataContract]
-    public class FundLogResponseMessage
+    public class FundLogResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public FundLogResponse Response { get; set; }
     }

@@ -4,14 +4,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.User
 {
     [DataContract]
-    public class UserResponseMessage
+    public class UserResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public UserResponse Response { get; set; }
     }

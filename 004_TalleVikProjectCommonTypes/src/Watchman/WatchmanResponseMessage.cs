@@ -4,14 +4,8 @@ using System.Runtime.Serialization;
 namespace TalleVik.Project.CommonTypes.Watchman
 {
     [DataContract]
-    public class WatchmanResponseMessage
+    public class WatchmanResponseMessage : ResponseMessage
     {
-        [DataMember]
-        public bool HasError { get; set; }
-
-        [DataMember]
-        public string ErrorMessage { get; set; }
-
         [DataMember]
         public WatchmanResponse Response { get; set; }
     }

@@ -130,7 +130,7 @@ namespace TalleVik.Project.Tests
             Helper.AddNewFundLog(user.UserID, "100", 1, today, "11:0:0");
             Assert.Equal(new[] { "250", "100" }, Helper.GetAllFunds(user.UserID, today).Response.FundLogs.Select(f => f.FundAmount));
 
-            var photo = Path.Combine(Path.GetFullPath(System.Configuration.ConfigurationManager.AppSettings["PhotoFilePath"]), user.UserID + "_client.png");
+            var photo = Path.Combine(ServiceFixture.PhotoFolder, user.UserID + "_client.png");
             File.Delete(photo);
             Assert.Equal(1, Helper.SaveUserPhoto(user.UserID + "_client.png", new byte[] { 7, 8 }).Response.AffectedRows);
             Assert.Equal(new byte[] { 7, 8 }, File.ReadAllBytes(photo));

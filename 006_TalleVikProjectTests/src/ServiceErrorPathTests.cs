@@ -37,7 +37,7 @@ namespace TalleVik.Project.Tests
         [Fact]
         public void SaveUsersPhoto_RefusesAnExistingFileAndANameOutsideItsFolder()
         {
-            var folder = Path.GetFullPath(System.Configuration.ConfigurationManager.AppSettings["PhotoFilePath"]);
+            var folder = ServiceFixture.PhotoFolder;
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, "taken.png"), new byte[] { 9 });
 

@@ -21,6 +21,11 @@ namespace TalleVik.Project.Tests
 
         public ServiceHost Host { get; private set; }
 
+        /// <summary>
+        /// The folder where SaveUsersPhoto writes, as the service resolves appSettings PhotoFilePath.
+        /// </summary>
+        public static string PhotoFolder => Path.GetFullPath(System.Configuration.ConfigurationManager.AppSettings["PhotoFilePath"]);
+
         public void Open()
         {
             Host = new ServiceHost(typeof(Service));

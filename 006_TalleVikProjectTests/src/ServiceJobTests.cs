@@ -147,7 +147,7 @@ namespace TalleVik.Project.Tests
         [Fact]
         public void Photo_SavedInThePhotoFolder()
         {
-            var folder = Path.GetFullPath(System.Configuration.ConfigurationManager.AppSettings["PhotoFilePath"]);
+            var folder = ServiceFixture.PhotoFolder;
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
 
             Assert.Equal(1, client.SaveUsersPhoto("1_Ayşe_Kaya.png", new byte[] { 1, 2, 3 }).Response.AffectedRows);

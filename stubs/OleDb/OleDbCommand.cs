@@ -8,25 +8,23 @@ namespace System.Data.OleDb
 {
     public class OleDbCommand
     {
-        private readonly SqliteCommand inner;
-
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
             var sqliteText = Regex.Replace(commandText, @"^\s*DELETE\s+\*\s+FROM\b", "DELETE FROM", RegexOptions.IgnoreCase);
-            inner = new SqliteCommand(sqliteText, connection.Inner);
+            Inner = new SqliteCommand(sqliteText, connection.Inner);
         }
 
-        internal SqliteCommand Inner => inner;
+        internal SqliteCommand Inner { get; }
 
         public int ExecuteNonQuery()
         {
-            return inner.ExecuteNonQuery();
+            return Inner.ExecuteNonQuery();
         }
 
         public OleDbDataReader ExecuteReader()
         {
             var table = new DataTable();
-            new SqliteDataAdapter(inner).Fill(table);
+            new SqliteDataAdapter(Inner).Fill(table);
             return new OleDbDataReader(table.CreateDataReader());
         }
     }

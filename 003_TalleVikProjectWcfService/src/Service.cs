@@ -20,11 +20,6 @@ namespace TalleVik.Project.WcfService
     {
         private DbHelper helper = new DbHelper();
 
-        private static string Escape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private static string GetPhotoPath(string dirName, string fileName)
         {
             var baseDir = Path.GetFullPath(string.IsNullOrEmpty(dirName) ? "." : dirName);
@@ -43,9 +38,10 @@ namespace TalleVik.Project.WcfService
         /// <returns>Answer of the question true or false</returns>
         public bool CheckFirstLogin(string domainName)
         {
-            var reader = helper.GetDataReader(string.Format("SELECT * FROM USERS WHERE DomainName = '{0}'", Escape(domainName)));
+            var reader = helper.GetDataReader("SELECT * FROM USERS WHERE DomainName = ?", domainName);
             if (reader != null && reader.HasRows)
             {
+                reader.Close();
                 return false;
             }
             reader.Close();
@@ -73,7 +69,7 @@ namespace TalleVik.Project.WcfService
         public CrudResponseMessage InsertNewFund(string domainName, string fundAmount, int fundDate, int fundMonth, int fundYear)
         {
             var userID = GetUserIDFromDomain(domainName);
-            return helper.ExecuteNoneQuery(string.Format("INSERT INTO Fundings VALUES({0},'{1}',{2},{3},{4},0)", userID, Escape(domainName), fundAmount, fundDate, fundMonth, fundYear));
+            return helper.ExecuteNoneQuery("INSERT INTO Fundings VALUES(?,?,?,?,?,?,0)", userID, domainName, fundAmount, fundDate, fundMonth, fundYear);
         }
 
         /// <summary>
@@ -96,7 +92,7 @@ namespace TalleVik.Project.WcfService
                         fund.ID = Convert.ToInt32(row["ID"]);
                         fund.UserName = row["UserName"] as string;
                         fund.UserSurname = row["UserSurname"] as string;
-                        fund.FundAmount = decimal.Parse(row["Amount"] as string);
+                        fund.FundAmount = Convert.ToDecimal(row["Amount"]);
                         fund.Currency = row["CurrencyCode"] as string;
                         returnMessage.Response.Funds.Add(fund);
                     }
@@ -125,7 +121,7 @@ namespace TalleVik.Project.WcfService
 
         public int GetUserIDFromDomain(string domainName)
         {
-            var dt = helper.GetDataTable(string.Format("SELECT ID FROM USERS WHERE DomainName = '{0}'", Escape(domainName)));
+            var dt = helper.GetDataTable("SELECT ID FROM USERS WHERE DomainName = ?", domainName);
             if (dt.Rows.Count > 0)
             {
                 return int.Parse(dt.Rows[0][0].ToString());
@@ -142,7 +138,7 @@ namespace TalleVik.Project.WcfService
         /// </summary>
         public CrudResponseMessage InsertNewUser(string name, string surname, int teamId, int role, string domainName)
         {
-            return helper.ExecuteNoneQuery(string.Format("INSERT INTO USERS (User_Name, User_Surname,TeamID,RoleType,DomainName) VALUES ('{0}','{1}',{2},{3},'{4}')", Escape(name), Escape(surname), teamId, role, Escape(domainName)));
+            return helper.ExecuteNoneQuery("INSERT INTO USERS (User_Name, User_Surname,TeamID,RoleType,DomainName) VALUES (?,?,?,?,?)", name, surname, teamId, role, domainName);
         }
         /// <summary>
         /// Get current user with the fund progress of him/her
@@ -156,7 +152,7 @@ namespace TalleVik.Project.WcfService
             returnMessage.Response.User = new List<User>();
             try
             {
-                var dt = helper.GetDataTable(string.Format("SELECT * FROM USERS WHERE DomainName = '{0}'", Escape(domainName)));
+                var dt = helper.GetDataTable("SELECT * FROM USERS WHERE DomainName = ?", domainName);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     var row = dt.Rows[0];
@@ -193,8 +189,8 @@ namespace TalleVik.Project.WcfService
         /// <returns>Request message including errors,affected rows etc.</returns>
         public CrudResponseMessage CreateNewCustomer(int agentID, string customerName, string customerSurname, string loginNo, string accountOpenDate, string firstFundDate, string firstFundAmount, string currencyType)
         {
-            return helper.ExecuteNoneQuery(string.Format("INSERT INTO CUSTOMERS (AgentID, CustomerName, CustomerSurname,LoginNo,AccountOpenDate,FirstFundDate,FirstFundAmount,CurrencyCode,PopupShown) VALUES ({0},'{1}','{2}',{3},'{4}','{5}',{6},'{7}','{8}')", 
-                                                                                      agentID, Escape(customerName), Escape(customerSurname), int.Parse(loginNo), Escape(accountOpenDate), Escape(firstFundDate), int.Parse(firstFundAmount), Escape(currencyType),0));
+            return helper.ExecuteNoneQuery("INSERT INTO CUSTOMERS (AgentID, CustomerName, CustomerSurname,LoginNo,AccountOpenDate,FirstFundDate,FirstFundAmount,CurrencyCode,PopupShown) VALUES (?,?,?,?,?,?,?,?,?)", 
+                                                                                      agentID, customerName, customerSurname, int.Parse(loginNo), accountOpenDate, firstFundDate, decimal.Parse(firstFundAmount), currencyType,0);
         }
         /// <summary>
         /// Get list customers with inserted agent ID
@@ -277,7 +273,7 @@ namespace TalleVik.Project.WcfService
                         fund.ID = Convert.ToInt32(row["ID"]);
                         fund.UserName = row["UserName"] as string;
                         fund.UserSurname = row["UserSurname"] as string;
-                        fund.FundAmount = decimal.Parse(row["Amount"] as string);
+                        fund.FundAmount = Convert.ToDecimal(row["Amount"]);
                         fund.Currency = row["CurrencyCode"] as string;
                         returnMessage.Response.Funds.Add(fund);
                     }
@@ -305,11 +301,11 @@ namespace TalleVik.Project.WcfService
         {
             if (insert)
             {
-                return helper.ExecuteNoneQuery(string.Format("INSERT INTO GOALS([AgentID], [FundGoal], [AccountGoal], [Currency]) VALUES( {0},{1},{2},'{3}' )", agentID, Convert.ToInt32(fundGoal), Convert.ToInt32(accountGoal), Escape(currencyType)));
+                return helper.ExecuteNoneQuery("INSERT INTO GOALS([AgentID], [FundGoal], [AccountGoal], [Currency]) VALUES( ?,?,?,? )", agentID, Convert.ToInt32(fundGoal), Convert.ToInt32(accountGoal), currencyType);
             }
             else
             {
-                return helper.ExecuteNoneQuery(string.Format("UPDATE [Goals] SET [FundGoal] ={0},[AccountGoal] = {1},[Currency] = '{2}' WHERE [AgentID]={3}", Convert.ToInt32(fundGoal), Convert.ToInt32(accountGoal), Escape(currencyType), agentID));
+                return helper.ExecuteNoneQuery("UPDATE [Goals] SET [FundGoal] =?,[AccountGoal] = ?,[Currency] = ? WHERE [AgentID]=?", Convert.ToInt32(fundGoal), Convert.ToInt32(accountGoal), currencyType, agentID);
             }
         }
 
@@ -421,7 +417,7 @@ namespace TalleVik.Project.WcfService
 
         public CrudResponseMessage InsertAnnouncement(int adminID, string announcementID, string announcementTitle, string announcement, string createDate, int roleType)
         {
-            return helper.ExecuteNoneQuery(string.Format("INSERT INTO Announcements (AdminID,AnnouncementID, AnnouncementTitle,Announcement,CreateDate,IsDeleted,RoleType) VALUES ({0},'{1}','{2}','{3}','{4}',0,{5})", adminID, Escape(announcementID), Escape(announcementTitle), Escape(announcement), Escape(createDate), roleType));
+            return helper.ExecuteNoneQuery("INSERT INTO Announcements (AdminID,AnnouncementID, AnnouncementTitle,Announcement,CreateDate,IsDeleted,RoleType) VALUES (?,?,?,?,?,0,?)", adminID, announcementID, announcementTitle, announcement, createDate, roleType);
         }
 
         public CrudResponseMessage ResetGoals()
@@ -445,7 +441,7 @@ namespace TalleVik.Project.WcfService
                 return response;
             }
             var dt = new CrudResponseMessage();
-            dt = helper.ExecuteNoneQuery(string.Format("DELETE * FROM [Watchmen] WHERE [WatchmanDate]='{0}'", Escape(watchManList[0].WatchmanDate)));
+            dt = helper.ExecuteNoneQuery("DELETE * FROM [Watchmen] WHERE [WatchmanDate]=?", watchManList[0].WatchmanDate);
             if (dt.HasError)
             {
                 return dt;
@@ -454,7 +450,7 @@ namespace TalleVik.Project.WcfService
             foreach (var item in watchManList)
             {
                 var execute = new CrudResponseMessage();
-                execute = helper.ExecuteNoneQuery(string.Format("INSERT INTO [Watchmen] (UserID,AdminID,WatchmanName,WatchmanSurname,WatchmanDate) VALUES ({0},{1},'{2}','{3}','{4}')", item.UserId, item.AdminID, Escape(item.WatchmanName), Escape(item.WatchmanSurname), Escape(item.WatchmanDate)));
+                execute = helper.ExecuteNoneQuery("INSERT INTO [Watchmen] (UserID,AdminID,WatchmanName,WatchmanSurname,WatchmanDate) VALUES (?,?,?,?,?)", item.UserId, item.AdminID, item.WatchmanName, item.WatchmanSurname, item.WatchmanDate);
                 if (execute.HasError)
                 {
                     execute.ErrorMessage = item.WatchmanName + " nöbetçisini eklerken hata oluştu.";
@@ -472,7 +468,7 @@ namespace TalleVik.Project.WcfService
             List<TalleVik.Project.CommonTypes.Watchman.Watchman> watchmanList = new List<TalleVik.Project.CommonTypes.Watchman.Watchman>();
             try
             {
-                var dt = helper.GetDataTable(string.Format("SELECT * FROM [Watchmen] WHERE [WatchmanDate]='{0}'", Escape(watchmanDate)));
+                var dt = helper.GetDataTable("SELECT * FROM [Watchmen] WHERE [WatchmanDate]=?", watchmanDate);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
@@ -504,7 +500,7 @@ namespace TalleVik.Project.WcfService
             List<FundLog> fundLogLst = new List<FundLog>();
             try
             {
-                var dt = helper.GetDataTable(string.Format("SELECT * FROM [FundLog] WHERE [UserID]='{0}' AND [FundDate]='{1}' AND [IsFundOut] = {2}", Escape(userID), Escape(date), 1));
+                var dt = helper.GetDataTable("SELECT * FROM [FundLog] WHERE [UserID]=? AND [FundDate]=? AND [IsFundOut] = ?", userID, date, 1);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
@@ -534,7 +530,7 @@ namespace TalleVik.Project.WcfService
             List<FundLog> fundLogLst = new List<FundLog>();
             try
             {
-                var dt = helper.GetDataTable(string.Format("SELECT * FROM [FundLog] WHERE [UserID]='{0}' AND [FundDate]='{1}' AND [IsFundOut] ={2}", Escape(userID), Escape(date), 0));
+                var dt = helper.GetDataTable("SELECT * FROM [FundLog] WHERE [UserID]=? AND [FundDate]=? AND [IsFundOut] =?", userID, date, 0);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
@@ -564,7 +560,7 @@ namespace TalleVik.Project.WcfService
             List<FundLog> fundLogLst = new List<FundLog>();
             try
             {
-                var dt = helper.GetDataTable(string.Format("SELECT * FROM [FundLog] WHERE [UserID]='{0}' AND [FundDate]='{1}'", Escape(userID), Escape(date)));
+                var dt = helper.GetDataTable("SELECT * FROM [FundLog] WHERE [UserID]=? AND [FundDate]=?", userID, date);
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     foreach (DataRow row in dt.Rows)
@@ -589,7 +585,7 @@ namespace TalleVik.Project.WcfService
 
         public CrudResponseMessage InsertFundLog(string userID, string fundAmount, int isFundOut, string fundDate, string fundTime)
         {
-            return helper.ExecuteNoneQuery(string.Format("INSERT INTO [FundLog] (UserID,FundAmount,IsFundOut,FundDate,FundTime,IsPopUpShown) VALUES ('{0}','{1}',{2},'{3}','{4}',0)", Escape(userID), Escape(fundAmount), isFundOut ,Escape(fundDate), Escape(fundTime)));
+            return helper.ExecuteNoneQuery("INSERT INTO [FundLog] (UserID,FundAmount,IsFundOut,FundDate,FundTime,IsPopUpShown) VALUES (?,?,?,?,?,0)", userID, fundAmount, isFundOut ,fundDate, fundTime);
         }
         /// <summary>
         /// For supervisor account

@@ -37,20 +37,41 @@ namespace TalleVik.Project.Tests
             Host.Close();
         }
 
+        private static string DataDirectory => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+
+        private static string DatabasePath => Path.Combine(DataDirectory, "TalleVik.accdb");
+
         /// <summary>
         /// Replaces the database that dbConnectionString names with an empty one made from the shipped schema.
         /// </summary>
         public static void CreateFreshDatabase()
         {
-            var dataDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            var path = Path.Combine(dataDirectory, "TalleVik.accdb");
-            File.Delete(path);
-            using (var connection = new SqliteConnection("Data Source=" + path))
+            File.Delete(DatabasePath);
+            using (var connection = new SqliteConnection("Data Source=" + DatabasePath))
             {
                 connection.Open();
-                using (var command = new SqliteCommand(File.ReadAllText(Path.Combine(dataDirectory, "schema.sql")), connection))
+                using (var command = new SqliteCommand(File.ReadAllText(Path.Combine(DataDirectory, "schema.sql")), connection))
                 {
                     command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The first row that a query finds in the database, for what no service operation reads back.
+        /// </summary>
+        public static object[] FirstRow(string commandText)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + DatabasePath))
+            using (var command = new SqliteCommand(commandText, connection))
+            {
+                connection.Open();
+                using (var reader = command.ExecuteReader())
+                {
+                    reader.Read();
+                    var row = new object[reader.FieldCount];
+                    reader.GetValues(row);
+                    return row;
                 }
             }
         }

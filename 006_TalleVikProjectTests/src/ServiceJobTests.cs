@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using TalleVik.Project.ClientApp.TalleVikWcfService;
 using TalleVik.Project.CommonTypes.Watchman;
+using TalleVik.Project.WcfService;
 using Xunit;
 
 namespace TalleVik.Project.Tests
@@ -66,6 +67,9 @@ namespace TalleVik.Project.Tests
                 new object[] { customer.AgentID, customer.CustomerName, customer.CustomerSurname, customer.LoginNo,
                     customer.AccountOpenDate, customer.FirstFundDate, customer.FirstFundAmount, customer.Currency });
             Assert.Empty(client.GetCustomers(agent + 1));
+
+            Assert.False(client.CreateNewCustomer(agent, "Can", "Demir", "1002", "13.12.2026", "14.12.2026", 250.75m.ToString(), "USD").HasError);
+            Assert.Equal(250.75m, client.GetCustomers(agent).Last().FirstFundAmount);
         }
 
         [Fact]
@@ -76,10 +80,12 @@ namespace TalleVik.Project.Tests
 
             var fund = client.GetNewFunds().Response.Funds.Single();
             Assert.Equal(new object[] { "Ayşe", "Kaya", 500m, "USD" }, new object[] { fund.UserName, fund.UserSurname, fund.FundAmount, fund.Currency });
+            Assert.Equal(500m, new Service().GetNotShownFunds().Response.Funds.Single().FundAmount);
             Assert.Equal(1, client.UpdateFundShownStatus(fund.ID).Response.AffectedRows);
             Assert.Empty(client.GetNewFunds().Response.Funds);
 
-            Assert.Equal(1, client.InsertNewFund("CORP_ayse", "300", 14, 12, 2026).Response.AffectedRows);
+            Assert.Equal(1, client.InsertNewFund("CORP_ayse", "300,50", 14, 12, 2026).Response.AffectedRows);
+            Assert.Equal(new object[] { (long)agent, "300,50", 2026L, 0L }, ServiceFixture.FirstRow("SELECT ID, FundAmount, FundYear, Shown FROM Fundings"));
             Assert.Equal(1, client.UpdateShownFunds(agent).Response.AffectedRows);
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for System.Data.OleDb.OleDbConnection with Access's provider (Microsoft.ACE.OLEDB), which exists on
 // Windows alone. It opens the file named by the connection string's Data Source as an SQLite database through
-// Mono's Mono.Data.Sqlite; |DataDirectory| and backslashes are read as Access's provider reads them.
+// Mono's Mono.Data.Sqlite; |DataDirectory| and backslashes are read as Access's provider reads them. Disposed, it
+// disposes the commands made on it, without which SQLite keeps the file open.
+using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -9,6 +11,8 @@ namespace System.Data.OleDb
 {
     public class OleDbConnection : IDisposable
     {
+        private readonly List<SqliteCommand> commands = new List<SqliteCommand>();
+
         internal SqliteConnection Inner { get; }
 
         public OleDbConnection(string connectionString)
@@ -21,6 +25,13 @@ namespace System.Data.OleDb
             Inner = new SqliteConnection("Data Source=" + dataSource + ";FailIfMissing=True");
         }
 
+        internal SqliteCommand CreateCommand(string commandText)
+        {
+            var command = new SqliteCommand(commandText, Inner);
+            commands.Add(command);
+            return command;
+        }
+
         public void Open()
         {
             Inner.Open();
@@ -28,6 +39,7 @@ namespace System.Data.OleDb
 
         public void Dispose()
         {
+            commands.ForEach(command => command.Dispose());
             Inner.Dispose();
         }
     }

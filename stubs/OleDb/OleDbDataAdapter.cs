@@ -10,8 +10,11 @@ namespace System.Data.OleDb
 
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
         {
-            inner = new SqliteDataAdapter(new OleDbCommand(selectCommandText, selectConnection).Inner);
+            SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
+            inner = new SqliteDataAdapter(SelectCommand.Inner);
         }
+
+        public OleDbCommand SelectCommand { get; }
 
         public int Fill(DataTable dataTable)
         {

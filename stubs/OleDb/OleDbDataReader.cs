@@ -1,14 +1,17 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader with Access's provider, which exists on Windows alone: it reads
-// the rows that OleDbCommand.ExecuteReader has already taken from SQLite.
+// the rows that OleDbCommand.ExecuteReader has already taken from SQLite, and closes the connection that it is
+// given when it is closed.
 namespace System.Data.OleDb
 {
     public class OleDbDataReader : IDisposable
     {
         private readonly DataTableReader rows;
+        private readonly OleDbConnection connection;
 
-        internal OleDbDataReader(DataTableReader rows)
+        internal OleDbDataReader(DataTableReader rows, OleDbConnection connection)
         {
             this.rows = rows;
+            this.connection = connection;
         }
 
         public bool HasRows => rows.HasRows;
@@ -23,11 +26,13 @@ namespace System.Data.OleDb
         public void Close()
         {
             rows.Close();
+            connection?.Dispose();
         }
 
         public void Dispose()
         {
             rows.Dispose();
+            connection?.Dispose();
         }
     }
 }

@@ -16,7 +16,7 @@ CREATE TABLE CUSTOMERS (
     LoginNo INTEGER,
     AccountOpenDate TEXT,
     FirstFundDate TEXT,
-    FirstFundAmount TEXT,
+    FirstFundAmount CURRENCY,
     CurrencyCode TEXT,
     PopupShown INTEGER
 );
@@ -27,6 +27,7 @@ CREATE TABLE Fundings (
     FundAmount TEXT,
     FundDate INTEGER,
     FundMonth INTEGER,
+    FundYear INTEGER,
     Shown INTEGER
 );
 

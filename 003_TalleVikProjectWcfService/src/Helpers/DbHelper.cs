@@ -48,6 +48,8 @@ namespace TalleVik.Project.WcfService.Helpers
                     using (conn)
                     {
                         cmd = new OleDbCommand(commandText, conn);
+                        foreach (var parameter in parameters)
+                            cmd.Parameters.AddWithValue("?", parameter);
                         crud.Response.AffectedRows = cmd.ExecuteNonQuery();
                     }
                 }
@@ -60,13 +62,15 @@ namespace TalleVik.Project.WcfService.Helpers
             return crud;
         }
 
-        public DataTable GetDataTable(string commandText)
+        public DataTable GetDataTable(string commandText, params object[] parameters)
         {
             if (ConnectToDB())
             {
                 using (conn)
                 {
                     adap = new OleDbDataAdapter(commandText, conn);
+                    foreach (var parameter in parameters)
+                        adap.SelectCommand.Parameters.AddWithValue("?", parameter);
                     dt = new DataTable("Table");
                     adap.Fill(dt);
                     return dt;
@@ -75,12 +79,14 @@ namespace TalleVik.Project.WcfService.Helpers
             return null;
         }
 
-        public OleDbDataReader GetDataReader(string command)
+        public OleDbDataReader GetDataReader(string command, params object[] parameters)
         {
             if (ConnectToDB())
             {
                 cmd = new OleDbCommand(command, conn);
-                dataReader = cmd.ExecuteReader();
+                foreach (var parameter in parameters)
+                    cmd.Parameters.AddWithValue("?", parameter);
+                dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             return dataReader;
         }

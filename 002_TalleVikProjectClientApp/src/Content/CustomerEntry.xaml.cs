@@ -127,15 +127,15 @@ namespace TalleVik.Project.ClientApp.Content
                             FundDate.SelectedDate.ToString(),
                             fundAmount.Text,
                             Helper.USD);
+                    wcf.Close();
 
-                    // With no error but zero affected rows, the dialog opens without text or
-                    // title.
+                    // A reply with an error or with no row added reads "Hata".
                     if (!response.HasError && response.Response.AffectedRows > 0)
                     {
                         dialog.Content = "Yeni müşteri kaydı başarılı bir şekilde oluşturuldu";
                         dialog.Title = "Sonuç";
                     }
-                    else if (response.HasError)
+                    else
                     {
                         dialog.Content = "Hata";
                         dialog.Title = "Sonuç";

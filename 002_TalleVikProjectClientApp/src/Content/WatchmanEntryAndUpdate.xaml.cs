@@ -77,6 +77,10 @@ namespace TalleVik.Project.ClientApp.Content
                 }
             }
 
+            // The placeholder has no user ID: nothing is added until a salesperson is picked.
+            if (userID == string.Empty)
+                return;
+
             User user = new User();
 
             foreach (var item in SalesPersonelList)
@@ -160,6 +164,7 @@ namespace TalleVik.Project.ClientApp.Content
             // An empty list comes back when the reply has no Response or has an error; the message
             // is shown only in the second case.
             var retValue = wcfService.GetUsersByRole(1);
+            wcfService.Close();
 
             if (retValue.Response != null)
             {

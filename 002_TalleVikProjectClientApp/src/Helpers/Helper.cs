@@ -78,6 +78,9 @@ namespace TalleVik.Project.ClientApp.Helpers
             catch (Exception ex)
             {
                 ExceptionHelper.HandleException(ex, typeof(Helper));
+                // A failed call can leave the shared client faulted; the next call gets a new one.
+                client.Abort();
+                client = new ServiceClient();
                 return null;
             }
         }
@@ -89,6 +92,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var client = new ServiceClient();
                 agentGoal = client.GetAgentGoal(Convert.ToInt32(CurrentUser.UserID));
+                client.Close();
             }
             catch (Exception ex)
             {
@@ -103,6 +107,7 @@ namespace TalleVik.Project.ClientApp.Helpers
 
             var serviceClient = new ServiceClient();
             goalProgress = serviceClient.GetGoalProgress(Convert.ToInt32(CurrentUser.UserID));
+            serviceClient.Close();
 
             return goalProgress;
         }
@@ -111,6 +116,7 @@ namespace TalleVik.Project.ClientApp.Helpers
         {
             var serviceClient = new ServiceClient();
             AnnouncementResponseMessage response = serviceClient.GetActiveAnnouncementsAsAdmin(adminID);
+            serviceClient.Close();
 
             return response;
         }
@@ -122,6 +128,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 responseMessage = serviceClient.GetActiveAnnouncementsAsUser(roleType);
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -143,6 +150,7 @@ namespace TalleVik.Project.ClientApp.Helpers
                 int roleTypeID =  Convert.ToInt32(CurrentUser.UserID);
                 response = serviceClient.InsertAnnouncement(roleTypeID,
                     name, announcementTitle,announcement, time, roleType);
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -160,6 +168,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.ResetGoals();
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -178,6 +187,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.DeleteAnnouncement(id);
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -195,6 +205,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.GetWatchmenList(date);
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -212,6 +223,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.UpdateWatchmenTable(listWatchman.ToArray());
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -234,6 +246,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.GetMinusFundLogs(userID, fundDate);
+                serviceClient.Close();
 
             }
             catch (Exception ex)
@@ -251,6 +264,7 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 response = serviceClient.GetPlusFundLogs(userID, fundDate);
+                serviceClient.Close();
 
             }
             catch (Exception ex)
@@ -264,20 +278,25 @@ namespace TalleVik.Project.ClientApp.Helpers
         public static FundLogResponseMessage GetAllFunds(string userID, string fundDate)
         {
             var client = new ServiceClient();
-            return client.GetAllFundLogs(userID, fundDate);
+            var response = client.GetAllFundLogs(userID, fundDate);
+            client.Close();
+            return response;
         }
 
         public static CrudResponseMessage AddNewFundLog(string userID, string fundAmount, int isFundOut, string fundDate, string fundTime)
         {
             var client = new ServiceClient();
             var response = client.InsertFundLog(userID, fundAmount, isFundOut, fundDate, fundTime);
+            client.Close();
             return response;
         }
 
         public static CrudResponseMessage SaveUserPhoto(string fileName,byte[] stream)
         {
             var client = new ServiceClient();
-            return client.SaveUsersPhoto(fileName, stream);
+            var response = client.SaveUsersPhoto(fileName, stream);
+            client.Close();
+            return response;
         }
     }
 }

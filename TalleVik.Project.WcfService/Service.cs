@@ -230,7 +230,6 @@ namespace TalleVik.Project.WcfService
             returnMessage.HasError = false;
             returnMessage.Response = new UserResponse();
             returnMessage.Response.User = new List<User>();
-            List<User> users = new List<User>();
             var dt= helper.GetDataTable(string.Format("SELECT * FROM USERS WHERE RoleType={0}",role));
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -422,8 +421,7 @@ namespace TalleVik.Project.WcfService
 
         public CrudResponseMessage ResetGoals()
         {
-            var exe= helper.ExecuteNoneQuery(string.Format("UPDATE [Goals] SET [FundGoal] =0,[AccountGoal] = 0,[Currency] = '{0}'", "USD"));
-            return exe;
+            return helper.ExecuteNoneQuery(string.Format("UPDATE [Goals] SET [FundGoal] =0,[AccountGoal] = 0,[Currency] = '{0}'", "USD"));
         }
 
         public CrudResponseMessage DeleteAnnouncement(int id)
@@ -440,25 +438,23 @@ namespace TalleVik.Project.WcfService
                 response.ErrorMessage = "Güncellenmek istenen liste bulunamadı.";
                 return response;
             }
-            var dt = new CrudResponseMessage();
-            dt = helper.ExecuteNoneQuery("DELETE * FROM [Watchmen] WHERE [WatchmanDate]=?", watchManList[0].WatchmanDate);
-            if (dt.HasError)
+            var deleteResponse = helper.ExecuteNoneQuery("DELETE * FROM [Watchmen] WHERE [WatchmanDate]=?", watchManList[0].WatchmanDate);
+            if (deleteResponse.HasError)
             {
-                return dt;
+                return deleteResponse;
             }
-            var response1 = new CrudResponseMessage();
+            var lastResponse = new CrudResponseMessage();
             foreach (var item in watchManList)
             {
-                var execute = new CrudResponseMessage();
-                execute = helper.ExecuteNoneQuery("INSERT INTO [Watchmen] (UserID,AdminID,WatchmanName,WatchmanSurname,WatchmanDate) VALUES (?,?,?,?,?)", item.UserId, item.AdminID, item.WatchmanName, item.WatchmanSurname, item.WatchmanDate);
+                var execute = helper.ExecuteNoneQuery("INSERT INTO [Watchmen] (UserID,AdminID,WatchmanName,WatchmanSurname,WatchmanDate) VALUES (?,?,?,?,?)", item.UserId, item.AdminID, item.WatchmanName, item.WatchmanSurname, item.WatchmanDate);
                 if (execute.HasError)
                 {
                     execute.ErrorMessage = item.WatchmanName + " nöbetçisini eklerken hata oluştu.";
                     return execute;
                 }
-                response1 = execute;
+                lastResponse = execute;
             }
-            return response1;
+            return lastResponse;
         }
 
         public WatchmanResponseMessage GetWatchmenList(string watchmanDate)
@@ -594,7 +590,6 @@ namespace TalleVik.Project.WcfService
         {
             CrudResponseMessage response = new CrudResponseMessage() { Response = new CrudResponse() };
             var dirName = ConfigurationManager.AppSettings["PhotoFilePath"];
-            var fullPath = Path.GetTempPath();
             try
             {
                 string filePath = null;

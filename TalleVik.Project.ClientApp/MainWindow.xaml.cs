@@ -58,7 +58,7 @@ namespace TalleVik.Project.ClientApp
             {
                 foreach (var link in links)
                 {
-                    if (Helpers.Helper.CurrentUser.RoleType == 3)
+                    if (Helpers.Helper.CurrentUser.RoleType == (int)Helpers.Helper.Roles.Admin)
                     {
                         if (!link.Source.ToString().Contains("Admin") && !link.Source.ToString().Contains("Setting"))
                         {

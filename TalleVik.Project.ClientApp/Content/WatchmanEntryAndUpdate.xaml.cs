@@ -91,9 +91,6 @@ namespace TalleVik.Project.ClientApp.Content
                 }
             }
 
-            var watchmanList = new List<Watchman>();
-
-
             watchmanDate.SelectedDateFormat = DatePickerFormat.Long;
 
 
@@ -107,7 +104,7 @@ namespace TalleVik.Project.ClientApp.Content
             };
 
             // Rows are appended in place to the grid's own list.
-            watchmanList = dataWatchmen.ItemsSource as List<Watchman>;
+            var watchmanList = dataWatchmen.ItemsSource as List<Watchman>;
 
 
             if (watchmanList == null)
@@ -163,7 +160,7 @@ namespace TalleVik.Project.ClientApp.Content
             var wcfService = new ServiceClient();
             // An empty list comes back when the reply has no Response or has an error; the message
             // is shown only in the second case.
-            var retValue = wcfService.GetUsersByRole(1);
+            var retValue = wcfService.GetUsersByRole((int)Helper.Roles.Sales);
             wcfService.Close();
 
             if (retValue.Response != null)
@@ -193,12 +190,9 @@ namespace TalleVik.Project.ClientApp.Content
 
             this.dataWatchmen.ItemsSource = null;
 
-            var dataSource = this.dataWatchmen.ItemsSource as List<Watchman>;
-
-
             var retValue = Helper.GetWatchmenList(dateTime);
 
-            dataSource = retValue.Response.WatchmanList;
+            var dataSource = retValue.Response.WatchmanList;
 
             if (dataSource == null || dataSource.Count == 0)
             {
@@ -230,9 +224,7 @@ namespace TalleVik.Project.ClientApp.Content
 
             if (list == null || list.Count == 0)
                 return;
-            var b = (sender as Button);
-
-            var item = b.DataContext as Watchman;
+            var item = (sender as Button).DataContext as Watchman;
 
             // Only the local list changes; the service sees the removal on the next save.
             list.Remove(item);

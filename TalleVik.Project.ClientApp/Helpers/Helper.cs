@@ -71,9 +71,7 @@ namespace TalleVik.Project.ClientApp.Helpers
         {
             try
             {
-                var result = client.GetCustomers(Convert.ToInt32(CurrentUser.UserID)).ToList();
-
-                return result;
+                return client.GetCustomers(Convert.ToInt32(CurrentUser.UserID)).ToList();
             }
             catch (Exception ex)
             {
@@ -90,9 +88,9 @@ namespace TalleVik.Project.ClientApp.Helpers
             Goal agentGoal = null;
             try
             {
-                var client = new ServiceClient();
-                agentGoal = client.GetAgentGoal(Convert.ToInt32(CurrentUser.UserID));
-                client.Close();
+                var serviceClient = new ServiceClient();
+                agentGoal = serviceClient.GetAgentGoal(Convert.ToInt32(CurrentUser.UserID));
+                serviceClient.Close();
             }
             catch (Exception ex)
             {
@@ -146,10 +144,10 @@ namespace TalleVik.Project.ClientApp.Helpers
             {
                 var serviceClient = new ServiceClient();
                 string name = CurrentUser.UserID + "_" + CurrentUser.Name + "_" + CurrentUser.Surname;
-                string time = DateTime.Now.ToShortDateString();
-                int roleTypeID =  Convert.ToInt32(CurrentUser.UserID);
-                response = serviceClient.InsertAnnouncement(roleTypeID,
-                    name, announcementTitle,announcement, time, roleType);
+                string createDate = DateTime.Now.ToShortDateString();
+                int adminID =  Convert.ToInt32(CurrentUser.UserID);
+                response = serviceClient.InsertAnnouncement(adminID,
+                    name, announcementTitle,announcement, createDate, roleType);
                 serviceClient.Close();
             }
             catch (Exception ex)
@@ -277,25 +275,25 @@ namespace TalleVik.Project.ClientApp.Helpers
 
         public static FundLogResponseMessage GetAllFunds(string userID, string fundDate)
         {
-            var client = new ServiceClient();
-            var response = client.GetAllFundLogs(userID, fundDate);
-            client.Close();
+            var serviceClient = new ServiceClient();
+            var response = serviceClient.GetAllFundLogs(userID, fundDate);
+            serviceClient.Close();
             return response;
         }
 
         public static CrudResponseMessage AddNewFundLog(string userID, string fundAmount, int isFundOut, string fundDate, string fundTime)
         {
-            var client = new ServiceClient();
-            var response = client.InsertFundLog(userID, fundAmount, isFundOut, fundDate, fundTime);
-            client.Close();
+            var serviceClient = new ServiceClient();
+            var response = serviceClient.InsertFundLog(userID, fundAmount, isFundOut, fundDate, fundTime);
+            serviceClient.Close();
             return response;
         }
 
         public static CrudResponseMessage SaveUserPhoto(string fileName,byte[] stream)
         {
-            var client = new ServiceClient();
-            var response = client.SaveUsersPhoto(fileName, stream);
-            client.Close();
+            var serviceClient = new ServiceClient();
+            var response = serviceClient.SaveUsersPhoto(fileName, stream);
+            serviceClient.Close();
             return response;
         }
     }

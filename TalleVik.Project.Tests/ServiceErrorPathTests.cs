@@ -7,7 +7,7 @@ using Xunit;
 namespace TalleVik.Project.Tests
 {
     /// <summary>
-    /// The error paths and branches that the service jobs rest on.
+    /// The error paths and branches that the service operations rest on.
     /// </summary>
     [Collection("Service")]
     public class ServiceErrorPathTests

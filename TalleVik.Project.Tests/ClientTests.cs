@@ -10,16 +10,16 @@ using Xunit;
 namespace TalleVik.Project.Tests
 {
     /// <summary>
-    /// Jobs 10 to 16: the client's own classes, called as its screens call them, against the service.
+    /// The client's own classes, called as its screens call them, against the service.
     /// </summary>
     [Collection("Service")]
-    public class ClientJobTests
+    public class ClientTests
     {
         private readonly ServiceFixture fixture;
         private readonly ServiceClient client = new ServiceClient();
         private readonly string today = DateTime.Today.ToString();
 
-        public ClientJobTests(ServiceFixture fixture)
+        public ClientTests(ServiceFixture fixture)
         {
             this.fixture = fixture;
             ServiceFixture.CreateFreshDatabase();

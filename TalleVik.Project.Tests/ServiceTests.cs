@@ -8,15 +8,15 @@ using Xunit;
 namespace TalleVik.Project.Tests
 {
     /// <summary>
-    /// Jobs 1 to 9: each service job through the client's generated proxy, on a fresh database.
+    /// Each service operation through the client's generated proxy, on a fresh database.
     /// </summary>
     [Collection("Service")]
-    public class ServiceJobTests
+    public class ServiceTests
     {
         private const string Day = "14 Aralık 2026 Pazartesi";
         private readonly ServiceClient client = new ServiceClient();
 
-        public ServiceJobTests()
+        public ServiceTests()
         {
             ServiceFixture.CreateFreshDatabase();
         }
@@ -43,7 +43,7 @@ namespace TalleVik.Project.Tests
             var id = client.GetUserIDFromDomain("CORP_ayse");
             Assert.Equal(0, client.GetUserIDFromDomain("CORP_nobody"));
 
-            // CheckFirstLogin left its reader open; writes must still go through.
+            // After the reads of CheckFirstLogin, writes must still go through.
             Assert.False(client.CreateNewCustomer(id, "Ali", "Veli", "1001", "14.12.2026", "14.12.2026", "500", "USD").HasError);
             client.CreateNewCustomer(id, "Can", "Demir", "1002", "14.12.2026", "14.12.2026", "250", "USD");
             AddUser("CORP_mehmet", 2);
